@@ -1,0 +1,1 @@
+<%@ Application Inherits="MySqlEFTest.MvcApplication" Language="C#" %>
