@@ -64,7 +64,7 @@ CONF
 
 case "$1" in
     start) start ;;
-    test) start ;;
-    example) db ;;
+    test) start; dotnet test tests ;;
+    example) db; dotnet build -nologo -v q example; mono example/bin/Debug/net48/Example.exe ;;
     *) echo "usage: ./run.sh start | test | example" >&2; exit 2 ;;
 esac

@@ -1,6 +1,6 @@
 // Stand-in: the Entity Framework v4 provider for MySQL, which no served package holds.
 // It turns the command trees that the jobs produce into MariaDB SQL. Each relational node becomes a
-// SELECT whose columns are the flattened paths of its rows ("Extent1.id" for a join's row).
+// SELECT; a join's columns are named by their paths ("Extent1.id").
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -44,12 +44,8 @@ namespace MySqlProvider
                 }
                 string sql = "INSERT INTO " + Table(insert.Target.Expression) + " (" + string.Join(", ", columns.ToArray())
                     + ") VALUES (" + string.Join(", ", values.ToArray()) + ")";
-                if (insert.Returning == null)
-                {
-                    return sql;
-                }
                 EntitySetBase set = ((DbScanExpression)insert.Target.Expression).Target;
-                return sql + "; SELECT " + Select(insert.Returning, "") + " FROM " + table
+                return sql + "; SELECT " + Select(insert.Returning) + " FROM " + table
                     + " WHERE row_count() > 0 AND " + alias + "." + Quote(set.ElementType.KeyMembers[0].Name) + " = last_insert_id()";
             }
             DbUpdateCommandTree update = tree as DbUpdateCommandTree;
@@ -79,7 +75,7 @@ namespace MySqlProvider
             DbProjectExpression project = e as DbProjectExpression;
             if (project != null)
             {
-                return "SELECT " + Select(project.Projection, "") + " FROM " + Source(project.Input);
+                return "SELECT " + Select(project.Projection) + " FROM " + Source(project.Input);
             }
             DbLimitExpression limit = e as DbLimitExpression;
             if (limit != null)
@@ -92,9 +88,10 @@ namespace MySqlProvider
                 List<string> columns = new List<string>();
                 foreach (DbExpressionBinding input in new DbExpressionBinding[] { join.Left, join.Right })
                 {
-                    foreach (string column in Columns(Element(input.Expression), ""))
+                    TypeUsage row = ((CollectionType)input.Expression.ResultType.EdmType).TypeUsage;
+                    foreach (EdmMember column in ((StructuralType)row.EdmType).Members)
                     {
-                        columns.Add(Quote(input.VariableName) + "." + Quote(column) + " AS " + Quote(input.VariableName + "." + column));
+                        columns.Add(Quote(input.VariableName) + "." + Quote(column.Name) + " AS " + Quote(input.VariableName + "." + column.Name));
                     }
                 }
                 string kind = join.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " INNER JOIN ";
@@ -109,18 +106,13 @@ namespace MySqlProvider
             return "(" + Relation(binding.Expression) + ") AS " + Quote(binding.VariableName);
         }
 
-        // The select list of a row: nested rows are flattened into columns named by their paths.
-        private string Select(DbExpression row, string prefix)
+        private string Select(DbExpression row)
         {
-            DbNewInstanceExpression instance = (DbNewInstanceExpression)row;
             ReadOnlyMetadataCollection<EdmMember> members = ((StructuralType)row.ResultType.EdmType).Members;
             List<string> items = new List<string>();
-            for (int i = 0; i < instance.Arguments.Count; i++)
+            foreach (DbExpression argument in ((DbNewInstanceExpression)row).Arguments)
             {
-                string name = prefix + members[i].Name;
-                items.Add(instance.Arguments[i] is DbNewInstanceExpression
-                    ? Select(instance.Arguments[i], name + ".")
-                    : Scalar(instance.Arguments[i]) + " AS " + Quote(name));
+                items.Add(Scalar(argument) + " AS " + Quote(members[items.Count].Name));
             }
             return string.Join(", ", items.ToArray());
         }
@@ -153,10 +145,10 @@ namespace MySqlProvider
             {
                 return "NULL";
             }
-            DbBinaryExpression binary = e as DbBinaryExpression;
-            if (binary != null)
+            if (e.ExpressionKind == DbExpressionKind.Equals || e.ExpressionKind == DbExpressionKind.And)
             {
-                return "(" + Scalar(binary.Left) + Operator(e.ExpressionKind) + Scalar(binary.Right) + ")";
+                DbBinaryExpression binary = (DbBinaryExpression)e;
+                return "(" + Scalar(binary.Left) + (e.ExpressionKind == DbExpressionKind.And ? " AND " : " = ") + Scalar(binary.Right) + ")";
             }
             if (e is DbNotExpression)
             {
@@ -169,18 +161,6 @@ namespace MySqlProvider
             throw new NotSupportedException(e.ExpressionKind.ToString());
         }
 
-        private static string Operator(DbExpressionKind kind)
-        {
-            switch (kind)
-            {
-                case DbExpressionKind.Equals: return " = ";
-                case DbExpressionKind.NotEquals: return " <> ";
-                case DbExpressionKind.And: return " AND ";
-                case DbExpressionKind.Or: return " OR ";
-            }
-            throw new NotSupportedException(kind.ToString());
-        }
-
         private string AddParameter(string name, object value)
         {
             DbParameter parameter = _command.CreateParameter();
@@ -188,32 +168,6 @@ namespace MySqlProvider
             parameter.Value = value;
             _command.Parameters.Add(parameter);
             return name;
-        }
-
-        private static TypeUsage Element(DbExpression relation)
-        {
-            return ((CollectionType)relation.ResultType.EdmType).TypeUsage;
-        }
-
-        private static IEnumerable<string> Columns(TypeUsage row, string prefix)
-        {
-            foreach (EdmMember member in ((StructuralType)row.EdmType).Members)
-            {
-                if (member is EdmProperty)
-                {
-                    if (member.TypeUsage.EdmType is PrimitiveType)
-                    {
-                        yield return prefix + member.Name;
-                    }
-                    else
-                    {
-                        foreach (string column in Columns(member.TypeUsage, prefix + member.Name + "."))
-                        {
-                            yield return column;
-                        }
-                    }
-                }
-            }
         }
 
         private static string Table(DbExpression scan)
