@@ -11,7 +11,8 @@ PORT=${PORT:-8080}
 SQL="mariadb --socket=$RUN/db.sock -uroot"
 
 install() {
-    if ! command -v fastcgi-mono-server4 nginx mariadbd sqlite3 >/dev/null || [ ! -e /usr/lib/mono/4.5/System.Web.Mvc.dll ]; then
+    if ! command -v fastcgi-mono-server4 nginx mariadbd sqlite3 curl >/dev/null || [ ! -e /usr/lib/mono/4.5/System.Web.Mvc.dll ] \
+        || [ ! -e /usr/lib/mono/4.5/System.Data.Entity.dll ]; then
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel libmono-system-data-entity4.0-cil \
             libmono-system-web-mvc3.0-cil mono-fastcgi-server4 nginx-light mariadb-server libsqlite3-0 sqlite3 curl >/dev/null
@@ -65,6 +66,6 @@ CONF
 case "$1" in
     start) start ;;
     test) start; dotnet test tests ;;
-    example) db; dotnet build -nologo -v q example; mono example/bin/Debug/net48/Example.exe ;;
+    example) install; db; dotnet build -nologo -v q example; mono example/bin/Debug/net48/Example.exe ;;
     *) echo "usage: ./run.sh start | test | example" >&2; exit 2 ;;
 esac
