@@ -41,7 +41,7 @@ namespace MySqlProvider
 
         public object GetService(Type serviceType)
         {
-            return serviceType == typeof(System.Data.Common.DbProviderServices) ? MySqlProviderServices.Instance : null;
+            return serviceType == typeof(DbProviderServices) ? MySqlProviderServices.Instance : null;
         }
     }
 }

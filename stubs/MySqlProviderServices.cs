@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Data.Common.CommandTrees;
 using System.Data.Metadata.Edm;
 using System.IO;
-using System.Text;
 using System.Xml;
 
 namespace MySqlProvider
