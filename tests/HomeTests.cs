@@ -22,8 +22,9 @@ namespace MySqlEFTest.Tests
         [Fact]
         public void DefaultAspxHandsTheRequestToMvc()
         {
-            Assert.StartsWith("200 ", _site.Get("/Default.aspx"));
-            Assert.Contains("Welcome to ASP.NET MVC!", _site.Get("/Default.aspx"));
+            string page = _site.Get("/Default.aspx");
+            Assert.StartsWith("200 ", page);
+            Assert.Contains("Welcome to ASP.NET MVC!", page);
         }
     }
 }
