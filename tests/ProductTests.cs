@@ -45,10 +45,11 @@ namespace MySqlEFTest.Tests
         }
 
         [Fact]
-        public void CreateWithAnEmptyNameShowsTheFormAgainAndAddsNothing()
+        public void CreateWithAnEmptyNameOrABadCategoryShowsTheFormAgainAndAddsNothing()
         {
             int count = new ProductRepository().Select().ToList().Count;
             Assert.Contains("<form action=\"/Product/Create\"", _site.Post("/Product/Create", "name=&categoryid=1"));
+            Assert.Contains("<form action=\"/Product/Create\"", _site.Post("/Product/Create", "name=bad&categoryid=abc"));
             Assert.Equal(count, new ProductRepository().Select().ToList().Count);
         }
 
@@ -57,6 +58,7 @@ namespace MySqlEFTest.Tests
         {
             Product product = NewProduct(1);
             Assert.Contains("value=\"" + product.name + "\"", _site.Get("/Product/Edit/" + product.id));
+            Assert.Contains("<form action=\"/Product/Edit/" + product.id + "\"", _site.Post("/Product/Edit/" + product.id, "name=bad&categoryid=abc"));
             Assert.Equal("/Product", _site.Post("/Product/Edit/" + product.id, "name=edited" + product.id + "&categoryid=3"));
             Assert.Matches("<td>edited" + product.id + "</td>\\s*<td>Games</td>", _site.Get("/Product"));
         }

@@ -39,7 +39,7 @@ namespace MySqlEFTest.Controllers
             {
                 Product newProduct = new Models.Product();
 
-                TryUpdateModel(newProduct);
+                UpdateModel(newProduct, new[] { "name", "categoryid" });
 
                 Models.ProductRepository productRepository = new Models.ProductRepository();
                 productRepository.Add(newProduct);
@@ -68,7 +68,7 @@ namespace MySqlEFTest.Controllers
                 Models.ProductRepository productRepository = new Models.ProductRepository();
                 var product = productRepository.Select(id);
 
-                TryUpdateModel(product);
+                UpdateModel(product, new[] { "name", "categoryid" });
                 productRepository.Save();
 
                 return RedirectToAction("Index");
