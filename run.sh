@@ -33,12 +33,12 @@ db() {
 start() {
     install
     db
-    dotnet build -nologo -v q 001_MySqlEFTest
-    mkdir -p 001_MySqlEFTest/App_Data
-    sqlite3 001_MySqlEFTest/App_Data/membership.db < 001_MySqlEFTest/membership.sql
+    dotnet build -nologo -v q MySqlEFTest
+    mkdir -p MySqlEFTest/App_Data
+    sqlite3 MySqlEFTest/App_Data/membership.db < MySqlEFTest/membership.sql
     [ -f $RUN/fcgi.pid ] && kill $(cat $RUN/fcgi.pid) 2>/dev/null || true
     [ -f $RUN/nginx.pid ] && kill $(cat $RUN/nginx.pid) 2>/dev/null && sleep 1 || true
-    fastcgi-mono-server4 /applications=/:$ROOT/001_MySqlEFTest /socket=tcp:127.0.0.1:9000 >$RUN/fcgi.log 2>&1 &
+    fastcgi-mono-server4 /applications=/:$ROOT/MySqlEFTest /socket=tcp:127.0.0.1:9000 >$RUN/fcgi.log 2>&1 &
     echo $! >$RUN/fcgi.pid
     cat >$RUN/nginx.conf <<CONF
 pid $RUN/nginx.pid;
@@ -48,7 +48,7 @@ http {
     access_log off;
     server {
         listen 127.0.0.1:$PORT;
-        root $ROOT/001_MySqlEFTest;
+        root $ROOT/MySqlEFTest;
         location / {
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
