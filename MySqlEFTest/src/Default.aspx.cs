@@ -9,15 +9,15 @@ namespace MySqlEFTest
         public void Page_Load(object sender, EventArgs e)
         {
             // Save real path for after
-            string CurrentPath = Request.Path;
+            string originalPath = Request.Path;
 
             // Make MVC Rules the page
             HttpContext.Current.RewritePath(Request.ApplicationPath, false);
-            IHttpHandler MvcHandler = new System.Web.Mvc.MvcHttpHandler();
-            MvcHandler.ProcessRequest(HttpContext.Current);
+            IHttpHandler httpHandler = new System.Web.Mvc.MvcHttpHandler();
+            httpHandler.ProcessRequest(HttpContext.Current);
 
             // Cleanup request URLs
-            HttpContext.Current.RewritePath(CurrentPath, false);
+            HttpContext.Current.RewritePath(originalPath, false);
         }
     }
 }
