@@ -7,16 +7,12 @@ namespace MySqlEFTest.Models {
         MySQLEntities mySqlEntities = new MySQLEntities();
 
         public IQueryable<Category> Select() {
-            var category = from p in mySqlEntities.CategorySet
-                          select p;
-
-            return category;
+            return from p in mySqlEntities.CategorySet
+                   select p;
         }
 
         public IQueryable<Category> Select(int id) {
-            var category = Select().Where(p => p.id == id);
-
-            return category;
+            return Select().Where(p => p.id == id);
         }
 
         public void Add(Category category) {

@@ -8,18 +8,14 @@ namespace MySqlEFTest.Models {
         MySQLEntities mySqlEntities = new MySQLEntities();
 
         public IQueryable<Product> Select() {
-            var product = from p in mySqlEntities.ProductSet
-                          select p;
-
-            return product;
+            return from p in mySqlEntities.ProductSet
+                   select p;
         }
 
         public Product Select(int id) {
-            var products = (from p in Select()
-                           where p.id == id
-                           select p).First();
-            
-            return products;
+            return (from p in Select()
+                    where p.id == id
+                    select p).First();
         }
 
         public void Add(Product product) {
